@@ -53,8 +53,7 @@ public class PanelAlphaTween : IMenuTween
                 .setEaseType(easeType)
                 .setDelay(m_initialDelay));
 
-		float time = tweenTime + m_initialDelay;
-		return time;
+		return tweenTime + m_initialDelay;
     }
 
 

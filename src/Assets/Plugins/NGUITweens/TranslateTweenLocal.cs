@@ -49,8 +49,7 @@ public class TranslateTweenLocal : IMenuTween
 				.setEaseType(GoEaseType.QuintOut)
                 .setDelay(m_initialDelay));
 
-		float time = tweenTime + m_initialDelay;
-		return time;
+		return tweenTime + m_initialDelay;
     }
 
 

@@ -65,8 +65,7 @@ public class TranslateTweenScreenRelative : IMenuTween
 				.setEaseType(GoEaseType.QuintOut)
                 .setDelay(m_initialDelay));
 
-		float time = tweenTime + m_initialDelay;
-		return time;
+		return tweenTime + m_initialDelay;
     }
 
     private Vector3 ScreenPosToWorld(Vector3 screenPos)
@@ -75,8 +74,7 @@ public class TranslateTweenScreenRelative : IMenuTween
 
         // Keep the same z depth as this object from the camera
         screenPos.z = m_uiCamera.WorldToViewportPoint(transform.position).z;
-        Vector3 worldPos = m_uiCamera.ViewportToWorldPoint(screenPos);
-        return worldPos;
+        return m_uiCamera.ViewportToWorldPoint(screenPos);
     }
 
     public override void SnapShow()
