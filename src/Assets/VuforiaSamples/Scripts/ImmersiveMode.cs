@@ -57,10 +57,10 @@ public class ImmersiveMode : MonoBehaviour
 				{
 					using(AndroidJavaObject joOriDecorView = joOriWindow.Call<AndroidJavaObject>("getDecorView"))
 					{
-						 int m_uiOptionsOri = joOriDecorView.Call<int>("getSystemUiVisibility");
-						 int m_uiOptions = m_uiOptionsOri | 4096 | 4  | 2  | 1;
+						 int uiOptionsOri = joOriDecorView.Call<int>("getSystemUiVisibility");
+						 int uiOptions = uiOptionsOri | 4096 | 4  | 2  | 1;
 						 
-						 joOriDecorView.Call("setSystemUiVisibility",  new object[]{m_uiOptions});
+						 joOriDecorView.Call("setSystemUiVisibility",  new object[]{uiOptions});
 					}
 				}
 			}
